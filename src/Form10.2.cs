@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
-using MMLBuilder;
 using System.Runtime.ExceptionServices;
 
 namespace DumpListEditor

@@ -114,7 +114,7 @@ namespace DumpListEditor
             pictureBox1.Image = Uty.ResizeImageHighInterpolation((Bitmap)TargetImage, pictureBox1.Size);
             // All runs share the same temp files, so each run overwrites the previous image and
             // result.
-            string tmp_dir    = Path.GetTempPath() + @"dle\";
+            string tmp_dir    = Path.Combine(Path.GetTempPath(), "dle") + Path.DirectorySeparatorChar;
             if ( ! Directory.Exists(tmp_dir) )
             {
                 Directory.CreateDirectory(tmp_dir);

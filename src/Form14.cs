@@ -296,7 +296,7 @@ namespace DumpListEditor {
                     }
                     bytes[i] = (byte)b;
                 }
-                string fullname = path + @"\" + filename;
+                string fullname = Path.Combine(path, filename);
                 System.IO.File.WriteAllBytes(fullname, bytes);
 
                 LogAreaWriteLine(string.Format("  -> Save {0} ({1} bytes)", fullname, bytes.Length));
@@ -368,6 +368,7 @@ namespace DumpListEditor {
                     break;
                 }
             }
+            IpAddress = Environment.GetEnvironmentVariable("MSX0_SERVER_ADDRESS") ?? IpAddress; // この環境変数で公開アドレスを指定できる
             CommandSample1.Text = string.Format("msx0get {0} {1} /test.txt TEST.TXT", IpAddress, PortNumber.Text);
             CommandSample2.Text = string.Format("msx0upld {0} {1} /upload TEST.TXT /2", IpAddress, PortNumber.Text);
         }
@@ -462,7 +463,7 @@ namespace DumpListEditor {
                 if (DebugMode) {
                     SerialLogArea.AppendText(".");
                 }
-                string b = serialPort1.ReadExisting();
+                string b = serialPort1.BytesToRead > 0 ? serialPort1.ReadExisting() : ""; // Mono の ReadExisting は受信が無いと待ち続ける
                 if (b != null && b != "") {
                     SerialLogAppend(b);
                 }

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
+using System.Drawing;
+using System.Drawing.Drawing2D;
 
 namespace DumpListEditor {
     class Uty {
@@ -28,7 +30,7 @@ namespace DumpListEditor {
 
 
         public static string RemovePath(string full_path) {
-            return full_path.Substring(full_path.LastIndexOf('\\') + 1);  // LastIndexOf('\\') +1 includes -1 case.
+            return full_path.Substring(full_path.LastIndexOfAny(new[] { '\\', '/' }) + 1);  // LastIndexOfAny +1 includes -1 case.
         }
         public static string RemoveExt(string file_name, string ext) {
             // Finds the last occurrence of ext anywhere in the name, ignoring case, and cuts it
@@ -501,10 +503,10 @@ namespace DumpListEditor {
 
         /// <summary>
         /// A leading '-' negates the decimal digits after it, so "-12" gives -12. An empty string
-        /// throws on the [0] index.
+        /// gives 0.
         /// </summary>
         public static long str2l(string program_text) {
-            if (program_text[0] == '-') {
+            if (program_text.StartsWith("-")) {
                 return -1 * str2ul(program_text.Substring(1));
             } else {
                 return str2ul(program_text);
@@ -568,6 +570,95 @@ namespace DumpListEditor {
             }
             new_position = position;
             return ret;
+        }
+        // folder part with its trailing separator. counterpart of RemovePath.
+        public static string GetPath(string full_path) {
+            return full_path.Substring(0, full_path.LastIndexOfAny(new[] { '\\', '/' }) + 1);
+        }
+
+        // leading decimal digits. "115200bps" gives 115200.
+        public static int str2ui(string text) {
+            return (int)str2ul(text);
+        }
+        // the whole text as a number. false when empty or a char is no digit of radix.
+        public static bool str2ui(string text, ref int value, int radix) {
+            int new_position = 0;
+            int ret = str2ul(text, 0, ref new_position, radix);
+            if (text.Length == 0 || new_position != text.Length) { return false; }
+            value = ret;
+            return true;
+        }
+
+        public static void SkipDelimiter(string text, string delimiters, ref int position) {
+            while (position < text.Length && delimiters.Contains(text[position])) {
+                position++;
+            }
+        }
+
+        //------------------------------
+        // Image ops.
+        //------------------------------
+        public static bool CompareImage(Bitmap bitmap1, Bitmap bitmap2) {
+            if (bitmap1.Size != bitmap2.Size) { return false; }
+            for (int y = 0; y < bitmap1.Height; y++) {
+                for (int x = 0; x < bitmap1.Width; x++) {
+                    if (bitmap1.GetPixel(x, y).ToArgb() != bitmap2.GetPixel(x, y).ToArgb()) { return false; }
+                }
+            }
+            return true;
+        }
+        // each column repeated rate times.
+        public static Bitmap MultiplyWidthRepeat(Bitmap bitmap_org, int rate) {
+            var bitmap = new Bitmap(bitmap_org.Width * rate, bitmap_org.Height);
+            for (int y = 0; y < bitmap.Height; y++) {
+                for (int x = 0; x < bitmap.Width; x++) {
+                    bitmap.SetPixel(x, y, bitmap_org.GetPixel(x / rate, y));
+                }
+            }
+            return bitmap;
+        }
+        // every rate-th column. the reverse of MultiplyWidthRepeat.
+        public static Bitmap CompressDotNet(Bitmap bitmap_org, int rate) {
+            if (bitmap_org == null) { return null; }
+            var bitmap = new Bitmap(bitmap_org.Width / rate, bitmap_org.Height);
+            for (int y = 0; y < bitmap.Height; y++) {
+                for (int x = 0; x < bitmap.Width; x++) {
+                    bitmap.SetPixel(x, y, bitmap_org.GetPixel(x * rate, y));
+                }
+            }
+            return bitmap;
+        }
+        // { the left square (Height x Height), the rest }
+        public static Bitmap[] SplitImage(Bitmap bitmap) {
+            int size = bitmap.Height;
+            return new Bitmap[] {
+                bitmap.Clone(new Rectangle(0, 0, size, size), bitmap.PixelFormat),
+                bitmap.Clone(new Rectangle(size, 0, bitmap.Width - size, size), bitmap.PixelFormat),
+            };
+        }
+        // bitmap1 and bitmap2 side by side.
+        public static Bitmap MergeImage(Bitmap bitmap1, Bitmap bitmap2) {
+            var bitmap = new Bitmap(bitmap1.Width + bitmap2.Width, Math.Max(bitmap1.Height, bitmap2.Height));
+            using (var g = Graphics.FromImage(bitmap)) {
+                g.DrawImageUnscaled(bitmap1, 0, 0);
+                g.DrawImageUnscaled(bitmap2, bitmap1.Width, 0);
+            }
+            return bitmap;
+        }
+        public static Bitmap ResizeImageHighInterpolation(Bitmap bitmap_org, Size size) {
+            var bitmap = new Bitmap(size.Width, size.Height);
+            using (var g = Graphics.FromImage(bitmap)) {
+                g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                g.DrawImage(bitmap_org, 0, 0, size.Width, size.Height);
+            }
+            return bitmap;
+        }
+        // read through a memory copy, so the file is not kept locked.
+        public static Bitmap ReadImageUnlock(string path_name) {
+            using (var stream = new MemoryStream(File.ReadAllBytes(path_name)))
+            using (var image = Image.FromStream(stream)) {
+                return new Bitmap(image);
+            }
         }
     }
 }

@@ -1,0 +1,82 @@
+namespace DumpListEditor {
+    partial class Form1 {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent() {
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.toolToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.fontRomMakerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ocrTesterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.simpleServerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStrip1.SuspendLayout();
+            this.SuspendLayout();
+            //
+            // menuStrip1
+            //
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolToolStripMenuItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(800, 24);
+            this.menuStrip1.TabIndex = 0;
+            //
+            // toolToolStripMenuItem
+            //
+            this.toolToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.fontRomMakerToolStripMenuItem,
+            this.ocrTesterToolStripMenuItem,
+            this.simpleServerToolStripMenuItem});
+            this.toolToolStripMenuItem.Name = "toolToolStripMenuItem";
+            this.toolToolStripMenuItem.Size = new System.Drawing.Size(53, 20);
+            this.toolToolStripMenuItem.Text = "ツール";
+            //
+            // fontRomMakerToolStripMenuItem
+            //
+            this.fontRomMakerToolStripMenuItem.Name = "fontRomMakerToolStripMenuItem";
+            this.fontRomMakerToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.fontRomMakerToolStripMenuItem.Text = "FontRomMaker";
+            this.fontRomMakerToolStripMenuItem.Click += new System.EventHandler(this.FontRomMakerToolStripMenuItem_Click);
+            //
+            // ocrTesterToolStripMenuItem
+            //
+            this.ocrTesterToolStripMenuItem.Name = "ocrTesterToolStripMenuItem";
+            this.ocrTesterToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.ocrTesterToolStripMenuItem.Text = "OCR Tester";
+            this.ocrTesterToolStripMenuItem.Click += new System.EventHandler(this.OcrTesterToolStripMenuItem_Click);
+            //
+            // simpleServerToolStripMenuItem
+            //
+            this.simpleServerToolStripMenuItem.Name = "simpleServerToolStripMenuItem";
+            this.simpleServerToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.simpleServerToolStripMenuItem.Text = "簡易サーバー";
+            this.simpleServerToolStripMenuItem.Click += new System.EventHandler(this.SimpleServerToolStripMenuItem_Click);
+            //
+            // Form1
+            //
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(800, 600);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
+            this.Name = "Form1";
+            this.Text = "DumpListEditor";
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem toolToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem fontRomMakerToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ocrTesterToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem simpleServerToolStripMenuItem;
+    }
+}
