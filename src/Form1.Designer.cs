@@ -15,6 +15,8 @@ namespace DumpListEditor {
             this.fontRomMakerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ocrTesterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.simpleServerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             //
@@ -58,11 +60,25 @@ namespace DumpListEditor {
             this.simpleServerToolStripMenuItem.Text = "簡易サーバー";
             this.simpleServerToolStripMenuItem.Click += new System.EventHandler(this.SimpleServerToolStripMenuItem_Click);
             //
+            // textBox1
+            //
+            this.textBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.textBox1.Location = new System.Drawing.Point(12, 240);
+            this.textBox1.Multiline = true;
+            this.textBox1.Name = "textBox1";
+            this.textBox1.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.textBox1.Size = new System.Drawing.Size(776, 348);
+            this.textBox1.TabIndex = 1;
+            this.textBox1.WordWrap = false;
+            //
             // Form1
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(800, 600);
+            this.Controls.Add(this.textBox1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form1";
@@ -78,5 +94,7 @@ namespace DumpListEditor {
         private System.Windows.Forms.ToolStripMenuItem fontRomMakerToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ocrTesterToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem simpleServerToolStripMenuItem;
+        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
     }
 }
