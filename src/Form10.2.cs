@@ -178,7 +178,7 @@ namespace DumpListEditor
 			for ( int i = 0; i < bitmaps.Count; i++ ) {
 				// Files are named IMG0000.PNG, IMG0001.PNG and so on, overwriting same-named
 				// files.
-				string path_name = string.Format( "{0}\\{1}{2:0000}.PNG", path, head, i );
+				string path_name = Path.Combine( path, string.Format( "{0}{1:0000}.PNG", head, i ) );
 				bitmaps[i].Save( path_name );
 			}
 		}
@@ -253,7 +253,7 @@ namespace DumpListEditor
 				return;
 			}
 			for ( int i = 0; i < files.Length; i++ ) {
-				File.WriteAllBytes( path + "\\" + files[i].FileName, files[i].Data );
+				File.WriteAllBytes( Path.Combine( path, files[i].FileName ), files[i].Data );
 			}
 		}
 
@@ -711,7 +711,7 @@ namespace DumpListEditor
 		}
 
 		// TELOP用の転送属性パラメータを作る
-		private static byte[] CompressAttribute( byte[] attr_array, byte[] line_data, ref string error_info )
+		internal static byte[] CompressAttribute( byte[] attr_array, byte[] line_data, ref string error_info )
 		{
 			List<AttributePair> attr_list = new List<AttributePair>();
 			byte old_attr = 0;

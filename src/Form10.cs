@@ -30,7 +30,7 @@ namespace DumpListEditor
         public List<bool> TelopReverse = new List<bool>();
         public List<TelopBackType> TelopBack = new List<TelopBackType>();
         public List<string> TelopStr = new List<string>();
-        private Color[] NormalColorTbl = { Color.Black, Color.Blue, Color.Red, Color.Magenta, Color.Lime, Color.Cyan, Color.Yellow, Color.White };
+        internal static Color[] NormalColorTbl = { Color.Black, Color.Blue, Color.Red, Color.Magenta, Color.Lime, Color.Cyan, Color.Yellow, Color.White };
 
         public const string MARK_NotAutoStart = "// not auto start";
 
@@ -53,6 +53,7 @@ namespace DumpListEditor
             this.ParentForm1 = form1;
             this.ResetParameters();
             this.UseBgmDisplay();
+            this.UseScrollDisplay();
 
             this.TelopCommand.Font = new Font("N-Font_Original", 10);
             this.TelopCommandError.Text = TelopHelp;

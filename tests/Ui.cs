@@ -19,8 +19,10 @@ namespace DumpListEditor.Tests {
             target.GetType().GetField(name, All).SetValue(target, value);
         }
 
+        // args keeps the values of ref parameters after the call.
         public static object Call(object target, string name, params object[] args) {
-            var method = target.GetType().GetMethod(name, All, null, args.Select(a => a.GetType()).ToArray(), null);
+            var methods = target.GetType().GetMethods(All).Where(m => m.Name == name && m.GetParameters().Length == args.Length).ToArray();
+            var method = methods.Length == 1 ? methods[0] : target.GetType().GetMethod(name, All, null, args.Select(a => a.GetType()).ToArray(), null);
             try {
                 return method.Invoke(target, args);
             } catch (TargetInvocationException ex) {
