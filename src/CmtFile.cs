@@ -18,7 +18,7 @@ namespace DumpListEditor {
             var list = new List<byte>();
             foreach (var file in files) {
                 list.AddRange(HeaderMarks);
-                list.AddRange((FromDosName83(file.FileName) + new string(' ', 11)).Substring(0, 11).Select(c => (byte)c));
+                list.AddRange(GetDosName83Bytes(file.FileName));
                 list.Add(RECORD_MARK);
                 list.Add((byte)(LOAD_ADDRESS >> 8));
                 list.Add((byte)(LOAD_ADDRESS & 0xff));
@@ -51,9 +51,7 @@ namespace DumpListEditor {
                 int position = 0;
                 while (position < data.Length && data[position] != 0) {
                     if (CheckBytes(data, ref position, HeaderMarks) && CheckByte(data, position + 11, RECORD_MARK)) {
-                        name = GetWindowsName(data, position, 8, MODEL.PC_8001, "_");
-                        string ext = GetWindowsName(data, position + 8, 3, MODEL.PC_8001, "_");
-                        if (ext != "") { name += "." + ext; }
+                        name = GetWindowsName83(data, position, MODEL.PC_8001);
                         position += 11;
                     }
                     if (!CheckByte(data, position, RECORD_MARK) || CheckSum(new ArraySegment<byte>(data, position + 1, 3)) != 0) {

@@ -48,8 +48,7 @@ namespace DumpListEditor {
             int cluster = 2;
             for (int i = 0; i < files.Length; i++) {
                 int entry = ROOT_SECTOR * SECTOR_SIZE + i * 32;
-                var name = (FromDosName83(files[i].FileName) + new string(' ', 11)).Substring(0, 11);
-                Array.Copy(name.Select(c => (byte)c).ToArray(), 0, disk, entry, 11);
+                Array.Copy(GetDosName83Bytes(files[i].FileName), 0, disk, entry, 11);
                 disk[entry + 0x0b] = 0x20;
                 SetInt32(disk, entry + 0x1c, files[i].Data.Length);
                 int clusters = (files[i].Data.Length + CLUSTER_SIZE - 1) / CLUSTER_SIZE;
@@ -147,9 +146,7 @@ namespace DumpListEditor {
                     int entry = root_sector * sector_size + i * 32;
                     if (disk[entry] == 0x00) { break; }
                     if (disk[entry] == 0xe5 || (disk[entry + 0x0b] & 0x18) != 0) { continue; }
-                    string name = GetWindowsName(disk, entry, 8, MODEL.PC_8001, "_");
-                    string ext = GetWindowsName(disk, entry + 8, 3, MODEL.PC_8001, "_");
-                    if (ext != "") { name += "." + ext; }
+                    string name = GetWindowsName83(disk, entry, MODEL.PC_8001);
                     int size = GetInt32(disk, entry + 0x1c);
                     int cluster = GetWord(disk, entry + 0x1a);
                     var body = new List<byte>();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -95,22 +94,28 @@ namespace DumpListEditor
 
         private void insertBoundaryToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Insert(this.listView1, this.BoundaryBmp, BoundaryString, "区切り線", this.GetInsertPosition(this.listView1));
+            this.InsertMarker(this.BoundaryBmp, BoundaryString, "区切り線");
         }
 
         private void insertBoundaryImageToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Insert(this.listView1, this.BoundaryBmp, BoundaryString, "区切り線", this.GetInsertPosition(this.listView1));
+            this.InsertMarker(this.BoundaryBmp, BoundaryString, "区切り線");
         }
 
         private void insertScrollToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Insert(this.listView1, this.ScrollBmp, ScrollString, "空行削除マーク", this.GetInsertPosition(this.listView1));
+            this.InsertMarker(this.ScrollBmp, ScrollString, "空行削除マーク");
         }
 
         private void insertScrollmageToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Insert(this.listView1, this.ScrollBmp, ScrollString, "空行削除マーク", this.GetInsertPosition(this.listView1));
+            this.InsertMarker(this.ScrollBmp, ScrollString, "空行削除マーク");
+        }
+
+        // a marker goes before the first selected image (GetInsertPosition).
+        private void InsertMarker(Bitmap marker, string name, string path_name)
+        {
+            this.Insert(this.listView1, marker, name, path_name, this.GetInsertPosition(this.listView1));
         }
 
         /// <summary>

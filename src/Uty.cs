@@ -56,6 +56,17 @@ namespace DumpListEditor {
             return CC.ToWindowsStr(t1.TrimEnd(' ', '\0'), model, false, ctrl_replace);
         }
 
+        // the 11 bytes of an 8.3 name ("A.BIN" gives "A       BIN"), space padded.
+        public static byte[] GetDosName83Bytes(string file_name) {
+            return (FromDosName83(file_name) + new string(' ', 11)).Substring(0, 11).Select(c => (byte)c).ToArray();
+        }
+        // the reverse: 8 + 3 characters joined with a dot (no dot without an extension).
+        public static string GetWindowsName83(byte[] buffer, int position, MODEL model) {
+            string name = GetWindowsName(buffer, position, 8, model, "_");
+            string ext = GetWindowsName(buffer, position + 8, 3, model, "_");
+            return (ext == "") ? name : name + "." + ext;
+        }
+
         // model depended constant values in DUMP format
         public static int GetBasicTopAddress(MODEL model) {
             // 0x8021 is the start address for every model not tested below, PC_8001 and
