@@ -207,7 +207,7 @@ namespace DumpListEditor
 			if ( file_name.EndsWith( ".bin", StringComparison.OrdinalIgnoreCase ) ) {
 				WriteBinFile( bitmap, file_name, lze );
 			} else {
-				bitmap.Save( file_name );
+				bitmap.Save( file_name, Uty.GetImageFormat( file_name ) );
 			}
 			bitmap.Dispose();
 		}
@@ -872,8 +872,10 @@ namespace DumpListEditor
 		{
 			ListView list_view = listView1;
 			int insert_position = GetAppendPosition( list_view );
-			if ( Clipboard.ContainsImage() ) {
-				Insert( list_view, ( Bitmap )Clipboard.GetImage(), null, "from clipboard", insert_position );
+			// Mono's Clipboard.GetImage gives null: the internal list is taken then.
+			Bitmap clipboard_image = Clipboard.ContainsImage() ? ( Bitmap )Clipboard.GetImage() : null;
+			if ( clipboard_image != null ) {
+				Insert( list_view, clipboard_image, null, "from clipboard", insert_position );
 			} else {
 				InsertItems( list_view, MyClipBoard, insert_position );
 			}
@@ -947,15 +949,15 @@ namespace DumpListEditor
 		private void CopyToBoth( ListView list_view )
 		{
 			ListView tmp = GetSelectedItems( list_view );
-			// A single image goes to the system clipboard; several are kept in the internal
-			// clipboard, and the system one is cleared so Paste takes the internal list.
+			// A single image also goes to the system clipboard; for several the system one is
+			// cleared so Paste takes the internal list.
 			if ( tmp.Items.Count == 1 ) {
-				// 画像が１つの場合はシステムのクリップボードに転送
+				// 画像が１つの場合はシステムのクリップボードにも転送
 				ParentForm1.CopyToClipboard( tmp.LargeImageList.Images[tmp.Items[0].ImageIndex] );
-				return;
+			} else {
+				// 複数の場合はこの一覧内で転送
+				Clipboard.Clear();
 			}
-			// 複数の場合はこの一覧内で転送
-			Clipboard.Clear();
 			MyClipBoard.Clear();
 			for ( int i = 0; i < tmp.Items.Count; i++ ) {
 				MyClipBoard.Items.Add( ( ListViewItem )tmp.Items[i].Clone() );

@@ -163,21 +163,80 @@ namespace DumpListEditor
             this.SetChecks(item => item.Selected);
         }
 
-        private void CheckAllButton_Click(object sender, EventArgs e) { this.CheckAll(); }
-        private void checkAllMenuToolStripMenuItem_Click(object sender, EventArgs e) { this.CheckAll(); }
-        private void checkAllToolStripMenuItem_Click(object sender, EventArgs e) { this.CheckAll(); }
-        private void UncheckAllButton_Click(object sender, EventArgs e) { this.UncheckAll(); }
-        private void uncheckAllMenuToolStripMenuItem_Click(object sender, EventArgs e) { this.UncheckAll(); }
-        private void unCheckAllToolStripMenuItem_Click(object sender, EventArgs e) { this.UncheckAll(); }
-        private void RevertCheckButton_Click(object sender, EventArgs e) { this.RevertCheck(); }
-        private void revertCheckMenuToolStripMenuItem_Click(object sender, EventArgs e) { this.RevertCheck(); }
-        private void revertCheckToolStripMenuItem_Click(object sender, EventArgs e) { this.RevertCheck(); }
-        private void RevertCheckInSelectionButton_Click(object sender, EventArgs e) { this.RevertCheckInSelection(); }
-        private void revertCheckInSelectionMenuToolStripMenuItem_Click(object sender, EventArgs e) { this.RevertCheckInSelection(); }
-        private void revertCheckInSelectionToolStripMenuItem_Click(object sender, EventArgs e) { this.RevertCheckInSelection(); }
-        private void SelectionToCheck_Click(object sender, EventArgs e) { this.SelectionToCheck(); }
-        private void selectionToCheckMenuToolStripMenuItem1_Click(object sender, EventArgs e) { this.SelectionToCheck(); }
-        private void selectionToCheckToolStripMenuItem_Click(object sender, EventArgs e) { this.SelectionToCheck(); }
+        private void CheckAllButton_Click(object sender, EventArgs e)
+        {
+            this.CheckAll();
+        }
+
+        private void checkAllMenuToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.CheckAll();
+        }
+
+        private void checkAllToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.CheckAll();
+        }
+
+        private void UncheckAllButton_Click(object sender, EventArgs e)
+        {
+            this.UncheckAll();
+        }
+
+        private void uncheckAllMenuToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.UncheckAll();
+        }
+
+        private void unCheckAllToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.UncheckAll();
+        }
+
+        private void RevertCheckButton_Click(object sender, EventArgs e)
+        {
+            this.RevertCheck();
+        }
+
+        private void revertCheckMenuToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.RevertCheck();
+        }
+
+        private void revertCheckToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.RevertCheck();
+        }
+
+        private void RevertCheckInSelectionButton_Click(object sender, EventArgs e)
+        {
+            this.RevertCheckInSelection();
+        }
+
+        private void revertCheckInSelectionMenuToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.RevertCheckInSelection();
+        }
+
+        private void revertCheckInSelectionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.RevertCheckInSelection();
+        }
+
+        private void SelectionToCheck_Click(object sender, EventArgs e)
+        {
+            this.SelectionToCheck();
+        }
+
+        private void selectionToCheckMenuToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            this.SelectionToCheck();
+        }
+
+        private void selectionToCheckToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.SelectionToCheck();
+        }
 
         //----------------------------------------------------------
         // 画像番号リスト "0-999", "0", "2,4,6-10"
@@ -482,19 +541,66 @@ namespace DumpListEditor
         //----------------------------------------------------------
         // オプション変更
         //----------------------------------------------------------
-        private void SelectPlay_CheckedChanged(object sender, EventArgs e) { this.Stop(); }
-        private void StartWithScroll_CheckedChanged(object sender, EventArgs e) { this.Stop(); }
-        private void EndWithScroll_CheckedChanged(object sender, EventArgs e) { this.Stop(); }
-        private void TrimMode_CheckedChanged(object sender, EventArgs e) { this.Stop(); }
-        private void PreDisplay_CheckedChanged(object sender, EventArgs e) { this.Stop(); }
+        private void SelectPlay_CheckedChanged(object sender, EventArgs e)
+        {
+            this.Stop();
+        }
+
+        private void StartWithScroll_CheckedChanged(object sender, EventArgs e)
+        {
+            this.Stop();
+        }
+
+        private void EndWithScroll_CheckedChanged(object sender, EventArgs e)
+        {
+            this.Stop();
+        }
+
+        private void TrimMode_CheckedChanged(object sender, EventArgs e)
+        {
+            this.Stop();
+        }
+
+        private void PreDisplay_CheckedChanged(object sender, EventArgs e)
+        {
+            this.Stop();
+        }
+
         // the lists are read from the boxes when an image choice is switched on, too.
-        private void User1Check_CheckedChanged(object sender, EventArgs e) { this.WaitUser1Number_TextChanged(sender, e); }
-        private void User2Check_CheckedChanged(object sender, EventArgs e) { this.WaitUser2Number_TextChanged(sender, e); }
-        private void User3Check_CheckedChanged(object sender, EventArgs e) { this.WaitUser3Number_TextChanged(sender, e); }
-        private void UseSemiGra_CheckedChanged(object sender, EventArgs e) { this.Stop(); }
-        private void WriteBinLze_CheckedChanged(object sender, EventArgs e) { this.Stop(); }
-        private void ScrollMode_SelectedIndexChanged(object sender, EventArgs e) { this.Stop(); }
-        private void UseTelopCheck_CheckedChanged(object sender, EventArgs e) { this.Stop(); }
+        private void User1Check_CheckedChanged(object sender, EventArgs e)
+        {
+            this.WaitUser1Number_TextChanged(sender, e);
+        }
+
+        private void User2Check_CheckedChanged(object sender, EventArgs e)
+        {
+            this.WaitUser2Number_TextChanged(sender, e);
+        }
+
+        private void User3Check_CheckedChanged(object sender, EventArgs e)
+        {
+            this.WaitUser3Number_TextChanged(sender, e);
+        }
+
+        private void UseSemiGra_CheckedChanged(object sender, EventArgs e)
+        {
+            this.Stop();
+        }
+
+        private void WriteBinLze_CheckedChanged(object sender, EventArgs e)
+        {
+            this.Stop();
+        }
+
+        private void ScrollMode_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.Stop();
+        }
+
+        private void UseTelopCheck_CheckedChanged(object sender, EventArgs e)
+        {
+            this.Stop();
+        }
 
         private void PlayScroll_CheckedChanged(object sender, EventArgs e)
         {

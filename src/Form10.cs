@@ -58,6 +58,8 @@ namespace DumpListEditor
             this.TelopCommand.Font = new Font("N-Font_Original", 10);
             this.TelopCommandError.Text = TelopHelp;
             this.TelopCommand.Text = TelopSample;
+            // Mono's TextBox has its own ContextMenu, which would hide contextMenuStrip2.
+            this.TelopCommand.ContextMenu = null;
 
             this.Sorter = new ListViewItemComparer();
             // The order of these modes must follow the sub items built in Insert: 0 index, 1 name,
@@ -75,7 +77,6 @@ namespace DumpListEditor
                 ListViewItemComparer.ComparerMode.String,
                 ListViewItemComparer.ComparerMode.String,
             };
-            this.listView1.ListViewItemSorter = this.Sorter;
             this.listView1.ColumnClick += listView1_ColumnClick;
 
             // Initial selected indexes here and in ResetParameters depend on the item order of
@@ -107,6 +108,7 @@ namespace DumpListEditor
             // header before the new one is added, so at most one header carries a mark. With Order
             // None no mark is shown.
             this.Sorter.Column = column;
+            this.listView1.ListViewItemSorter = this.Sorter;
             this.listView1.Sort();
             this.MakeIndex(this.listView1);
             this.ClearSortMark();
@@ -222,6 +224,7 @@ namespace DumpListEditor
             // Order and marks are reset along with the list, so the next column click starts
             // unsorted.
             this.Sorter.Order = SortOrder.None;
+            this.listView1.ListViewItemSorter = null;
             this.ClearSortMark();
         }
 

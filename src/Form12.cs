@@ -815,7 +815,7 @@ namespace DumpListEditor
                 return;
             }
 
-            bitmap.Save(this.saveImageFileDialog.FileName);
+            bitmap.Save(this.saveImageFileDialog.FileName, Uty.GetImageFormat(this.saveImageFileDialog.FileName));
         }
 
         private void WriteFontRom_Click(object sender, EventArgs e)
@@ -957,7 +957,7 @@ namespace DumpListEditor
 
                             if (this.Direction2.Checked)
                             {
-                                x = x16 * 8 + x8;
+                                x = x16 * 8 + (this.CheckFlip.Checked ? 7 - x8 : x8);
                                 y = y16 * 8 + y8;
                             }
 

@@ -403,6 +403,7 @@ namespace DumpListEditor {
             this.Controls.Add(this.StartServerButton);
             this.Name = "Form14";
             this.Text = "簡易サーバー";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form14_Closing);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

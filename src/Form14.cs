@@ -368,7 +368,6 @@ namespace DumpListEditor {
                     break;
                 }
             }
-            IpAddress = Environment.GetEnvironmentVariable("MSX0_SERVER_ADDRESS") ?? IpAddress; // この環境変数で公開アドレスを指定できる
             CommandSample1.Text = string.Format("msx0get {0} {1} /test.txt TEST.TXT", IpAddress, PortNumber.Text);
             CommandSample2.Text = string.Format("msx0upld {0} {1} /upload TEST.TXT /2", IpAddress, PortNumber.Text);
         }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.IO;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
 
 namespace DumpListEditor {
     class Uty {
@@ -663,6 +664,15 @@ namespace DumpListEditor {
                 g.DrawImage(bitmap_org, 0, 0, size.Width, size.Height);
             }
             return bitmap;
+        }
+        // the image format of the file name's extension (PNG for any other).
+        public static ImageFormat GetImageFormat(string file_name) {
+            switch (Path.GetExtension(file_name).ToLower()) {
+                case ".bmp": return ImageFormat.Bmp;
+                case ".jpg": case ".jpeg": return ImageFormat.Jpeg;
+                case ".gif": return ImageFormat.Gif;
+            }
+            return ImageFormat.Png;
         }
         // read through a memory copy, so the file is not kept locked.
         public static Bitmap ReadImageUnlock(string path_name) {

@@ -154,12 +154,17 @@ namespace DumpListEditor.Tests {
                 var form = MovieOfTwo(main);
                 var files = AllFiles(form, out string script).ToArray();
                 Assert.Equal(new[] { "LZE0000.BIN", "LZE0001.BIN", "EMI_Player.txt" }, files.Select(f => f.FileName));
+                main.SetFileMode();
                 switch (medium) {
                 case "cmt": main.WriteCmtFile(path, FileMode.Create, 1, files, true); break;
                 case "t88": main.WriteCmtFile(path, FileMode.Create, 2, files, true); break;
                 case "d88": File.WriteAllBytes(path, D88File.Write(files)); break;
                 default: File.WriteAllBytes(path, N80MemoryFile.Write(files)); break;
                 }
+                main.PasteEmiFiles(files[2], path);
+                var text = Ui.Get<TextBox>(main, "textBox1").Text;
+                Assert.StartsWith(path + " に書き込みました", text);
+                Assert.EndsWith(script, text);
                 Ui.Click(form, "ClearList_Click");
                 form.DragDropSub(new[] { path });
                 Assert.Equal(new[] { "movie0000", "movie0001" }, List(form).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
@@ -225,10 +230,39 @@ namespace DumpListEditor.Tests {
                 var form = OpenMovieMaker(main);
                 Ui.Get<CheckBox>(form, "User3Check").Checked = true;
                 Assert.Equal(new[] { 2, 4, 6, 7, 8, 9, 10 }, Ui.Get<List<int>>(form, "User3SelectionNumbers"));
-                Ui.Get<TextBox>(form, "WaitUser2ImageNum").Text = "0,5";
-                Assert.Equal(new[] { 0, 5 }, Ui.Get<List<int>>(form, "User2SelectionNumbers"));
                 Ui.Get<TextBox>(form, "WaitUser3ImageNum").Text = "1-3,x";
                 Assert.Empty(Ui.Get<List<int>>(form, "User3SelectionNumbers"));
+            }
+        }
+
+        [Fact]
+        public void ListKeepsItsOrderUntilAColumnIsSorted() {
+            using (var main = new Form1()) {
+                var form = OpenMovieMaker(main);
+                var names = Enumerable.Range(0, 20).Select(i => i.ToString("00")).ToArray();
+                foreach (var name in names) {
+                    form.Append(Blocks(100, 1), name, "");
+                }
+                var list = List(form);
+                Assert.Equal(names, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                Ui.Call(form, "listView1_ColumnClick", list, new ColumnClickEventArgs(1));
+                Ui.Call(form, "listView1_ColumnClick", list, new ColumnClickEventArgs(1));
+                Assert.Equal(names.Reverse(), list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+            }
+        }
+
+        [Fact]
+        public void OneItemCopiedAndPasted() {
+            using (var main = new Form1()) {
+                var form = OpenMovieMaker(main);
+                foreach (var name in new[] { "a", "b", "c" }) {
+                    form.Append(Blocks(100, 1), name, "");
+                }
+                var list = List(form);
+                list.Items[1].Selected = true;
+                Ui.Click(form, "copyToolStripMenuItem_Click");
+                Ui.Click(form, "pasteToolStripMenuItem_Click");
+                Assert.Equal("abbc", string.Concat(list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text)));
             }
         }
 
@@ -259,11 +293,9 @@ namespace DumpListEditor.Tests {
                 Assert.Equal("acebd", names());
                 Ui.Click(form, "moveUpToolStripMenuItem_Click");
                 Assert.Equal("acbde", names());
-                Ui.Click(form, "moveUpOneToolStripMenuItem_Click");
-                Assert.Equal("abdce", names());
 
                 Ui.Click(form, "insertBoundaryToolStripMenuItem_Click");
-                Assert.Equal("---区切り線---", list.Items[1].SubItems[1].Text);
+                Assert.Equal("---区切り線---", list.Items[2].SubItems[1].Text);
             }
         }
 
@@ -292,15 +324,21 @@ namespace DumpListEditor.Tests {
             Ui.Get<ComboBox>(form, name).SelectedIndex = index;
         }
 
+        // three images, played once, with no wait before or after.
+        static Form10 PreviewOfThree(Form1 main) {
+            var form = MovieOfTwo(main);
+            form.Append(Blocks(100, 3), "three", "");
+            Ui.Get<CheckBox>(form, "RepeatMode").Checked = false;
+            Ui.Get<CheckBox>(form, "PreDisplay").Checked = false;
+            Combo(form, "WaitFirst", 0);
+            Combo(form, "WaitLast", 0);
+            return form;
+        }
+
         [Fact]
         public void PreviewWaitsAndKeyWait() {
             using (var main = new Form1()) {
-                var form = MovieOfTwo(main);
-                form.Append(Blocks(100, 3), "three", "");
-                Ui.Get<CheckBox>(form, "RepeatMode").Checked = false;
-                Ui.Get<CheckBox>(form, "PreDisplay").Checked = false;
-                Combo(form, "WaitFirst", 0);
-                Combo(form, "WaitLast", 0);
+                var form = PreviewOfThree(main);
                 Ui.Get<TextBox>(form, "WaitAllNum").Text = "150";
                 var clock = Stopwatch.StartNew();
                 Ui.Click(form, "PlayButton_Click");
@@ -320,6 +358,32 @@ namespace DumpListEditor.Tests {
                 Assert.Equal(3, presses);
                 Assert.InRange(clock.ElapsedMilliseconds, 550, 5000);
                 Assert.False(Ui.Get<bool>(form, "PlayState"));
+            }
+        }
+
+        [Fact]
+        public void PauseHoldsAPreviewWithoutWaits() {
+            using (var main = new Form1()) {
+                var form = PreviewOfThree(main);
+                Combo(form, "WaitAll", 0);
+                int held_at = -1;
+                var timer = new Timer { Interval = 300 };
+                timer.Tick += (s, e) => {
+                    timer.Stop();
+                    held_at = Ui.Get<int>(form, "PlayCounter");
+                    Ui.Click(form, "PlayButton_Click");  // goes on
+                };
+                var index = Ui.Get<Label>(form, "Index");
+                EventHandler pause = null;
+                pause = (s, e) => {
+                    index.TextChanged -= pause;
+                    Ui.Click(form, "PauseButton_Click");
+                    timer.Start();
+                };
+                index.TextChanged += pause;
+                Ui.Click(form, "PlayButton_Click");
+                Assert.Equal(0, held_at);
+                Assert.Equal(2, Ui.Get<int>(form, "PlayCounter"));
             }
         }
 

@@ -78,6 +78,20 @@ namespace DumpListEditor.Tests {
         }
 
         [Fact]
+        public void FontRomMakerFlippedRowFirstRomReadAndWrittenBack() {
+            var rom = new byte[2048];
+            new Random(2).NextBytes(rom);
+            var rom_path = Path.Combine(Ui.TempFolder(), "flip.rom");
+            File.WriteAllBytes(rom_path, rom);
+            using (var form = new Form12(new Form1())) {
+                Ui.Get<CheckBox>(form, "CheckFlip").Checked = true;
+                Ui.Get<RadioButton>(form, "Direction2").Checked = true;
+                form.DragDropSub(rom_path);
+                Assert.Equal(rom, (byte[])Ui.Call(form, "MakeFontData"));
+            }
+        }
+
+        [Fact]
         public void OcrTesterReadsAWordAndTellsAMissingProgram() {
             var path = Path.Combine(Ui.TempFolder(), "word.png");
             using (var bitmap = new Bitmap(480, 120))
@@ -98,10 +112,28 @@ namespace DumpListEditor.Tests {
             }
         }
 
-        static string Request(int port, string method, string path, string body = "") {
-            using (var client = new TcpClient("127.0.0.1", port))
+        static int FreePort() {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            return port;
+        }
+
+        // the server form as the menu opens it, on a port of its own; address: the one it shows.
+        static Form14 OpenServer(Form1 main, string pub, int port, out string address) {
+            Ui.Get<ToolStripMenuItem>(main, "simpleServerToolStripMenuItem").PerformClick();
+            var form = Ui.Get<Form14>(main, "SimpleServer");
+            Ui.Get<TextBox>(form, "PubFolder").Text = pub + "/";
+            Ui.Get<TextBox>(form, "PortNumber").Text = port.ToString();
+            address = Ui.Get<TextBox>(form, "CommandSample1").Text.Split(' ')[1];
+            return form;
+        }
+
+        static string Request(string address, int port, string method, string path, string body = "") {
+            using (var client = new TcpClient(address, port))
             using (var stream = client.GetStream()) {
-                var request = $"{method} {path} HTTP/1.0\r\nHost: 127.0.0.1\r\nContent-Length: {Encoding.ASCII.GetByteCount(body)}\r\n\r\n{body}";
+                var request = $"{method} {path} HTTP/1.0\r\nHost: {address}\r\nContent-Length: {Encoding.ASCII.GetByteCount(body)}\r\n\r\n{body}";
                 var bytes = Encoding.ASCII.GetBytes(request);
                 stream.Write(bytes, 0, bytes.Length);
                 return new StreamReader(stream, Encoding.UTF8).ReadToEnd();
@@ -114,25 +146,19 @@ namespace DumpListEditor.Tests {
             File.WriteAllText(Path.Combine(pub, "test.txt"), "HELLO MSX0");
             Directory.CreateDirectory(Path.Combine(pub, "upload"));
             File.WriteAllText(Path.Combine(Path.GetDirectoryName(pub), "secret.txt"), "SECRET");
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-
-            Environment.SetEnvironmentVariable("MSX0_SERVER_ADDRESS", "127.0.0.1");
+            int port = FreePort();
             var answers = new Dictionary<string, string>();
-            using (var form = new Form14(new Form1())) {
-                Ui.Get<TextBox>(form, "PubFolder").Text = pub + "/";
-                Ui.Get<TextBox>(form, "PortNumber").Text = port.ToString();
+            using (var main = new Form1()) {
+                var form = OpenServer(main, pub, port, out string address);
                 var client = new Thread(() => {
                     try {
                         Thread.Sleep(500);
-                        answers["file"] = Request(port, "GET", "/test.txt");
-                        answers["list"] = Request(port, "GET", "/");
-                        answers["missing"] = Request(port, "GET", "/none.txt");
-                        answers["parent"] = Request(port, "GET", "/upload/../../secret.txt");
-                        answers["upload"] = Request(port, "POST", "/upload", "filename=TEST.BIN&filedata=00FF7a41\r\n");
-                        answers["bad"] = Request(port, "POST", "/upload", "filename=BAD.BIN&filedata=0G");
+                        answers["file"] = Request(address, port, "GET", "/test.txt");
+                        answers["list"] = Request(address, port, "GET", "/");
+                        answers["missing"] = Request(address, port, "GET", "/none.txt");
+                        answers["parent"] = Request(address, port, "GET", "/upload/../../secret.txt");
+                        answers["upload"] = Request(address, port, "POST", "/upload", "filename=TEST.BIN&filedata=00FF7a41\r\n");
+                        answers["bad"] = Request(address, port, "POST", "/upload", "filename=BAD.BIN&filedata=0G");
                     } finally {
                         form.StopServer();
                     }
@@ -143,6 +169,7 @@ namespace DumpListEditor.Tests {
                     client.Join();
                 });
                 Assert.Equal(new[] { "データフォーマットエラー" }, shown);
+                form.Close();
             }
             Assert.StartsWith("HTTP/1.1 200", answers["file"]);
             Assert.EndsWith("\r\n\r\nHELLO MSX0", answers["file"]);
@@ -154,6 +181,56 @@ namespace DumpListEditor.Tests {
             Assert.Equal(new byte[] { 0x00, 0xff, 0x7a, 0x41 }, File.ReadAllBytes(Path.Combine(pub, "upload", "TEST.BIN")));
             Assert.StartsWith("HTTP/1.1 406", answers["bad"]);
             Assert.False(File.Exists(Path.Combine(pub, "upload", "BAD.BIN")));
+        }
+
+        [Fact]
+        public void ClosingTheServerFreesItsPort() {
+            int port = FreePort();
+            string address;
+            using (var main = new Form1()) {
+                var form = OpenServer(main, Ui.TempFolder(), port, out address);
+                int ticks = 0;
+                var timer = new System.Windows.Forms.Timer { Interval = 500 };
+                timer.Tick += (s, e) => {
+                    if (++ticks == 1) {
+                        form.Close();
+                    } else {
+                        form.StopServer();  // only when closing did not stop it
+                    }
+                };
+                timer.Start();
+                Ui.Click(form, "StartServer_Click");
+                timer.Stop();
+                Assert.Equal(1, ticks);
+            }
+            var listener = new TcpListener(IPAddress.Parse(address), port);
+            listener.Start();
+            listener.Stop();
+        }
+
+        // run by tests/run.sh with the MSX0 stand-in of stubs/ on the port MSX0_TEST_PORT.
+        [Fact]
+        public void SerialConsoleShowsTheMsx0Answer() {
+            string port = Environment.GetEnvironmentVariable("MSX0_TEST_PORT");
+            using (var main = new Form1()) {
+                Ui.Get<ToolStripMenuItem>(main, "simpleServerToolStripMenuItem").PerformClick();
+                var form = Ui.Get<Form14>(main, "SimpleServer");
+                var ports = Ui.Get<ComboBox>(form, "SerialPortComboBox");
+                Assert.Contains(port, ports.Items.Cast<string>());
+                ports.SelectedIndex = ports.Items.IndexOf(port);
+                Ui.Click(form, "StartSerialButton_Click");
+                var send = Ui.Get<TextBox>(form, "SerialSendArea");
+                send.Text = "PRINT 1+2";
+                Ui.Call(form, "SerialSendArea_KeyDown", send, new KeyEventArgs(Keys.Enter));
+                Assert.Equal("", send.Text);
+                var log = Ui.Get<TextBox>(form, "SerialLogArea");
+                for (int i = 0; i < 100 && !log.Text.EndsWith("Ok\r\n"); i++) {
+                    Thread.Sleep(50);
+                    Application.DoEvents();
+                }
+                Assert.EndsWith("Start...\r\nPRINT 1+2\r\nOk\r\n", log.Text);
+                form.Close();
+            }
         }
     }
 }
