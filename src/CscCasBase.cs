@@ -76,6 +76,7 @@ namespace DumpListEditor {
                 xcsc_size += silent_interval_c;
             }
             Data = new byte[xcsc_size];
+            DataSize = 0;
             SetInterval(LowBit, silent_top_c);
             foreach (byte[] x in Progs) {
                 SetBytes(x);

@@ -827,7 +827,7 @@ namespace DumpListEditor
 						// スクロールモードでない場合は、境界を単純に無視する
 						Bitmaps.Add( BoundaryBmp );
 					}
-				} else if ( CheckBoundaryString( list_view.Items[i] ) ) {
+				} else if ( CheckScrollString( list_view.Items[i] ) ) {
 					Bitmaps.Add( ScrollBmp );
 				} else {
 					Bitmaps.Add( ( Bitmap )list_view.LargeImageList.Images[list_view.Items[i].ImageIndex].Clone() );

@@ -1110,7 +1110,7 @@ namespace DumpListEditor {
             // openFilesDialog
             // 
             this.openFilesDialog.Filter = "画像ファイル|*.png;*.bmp;*.jpg|EMIファイル|*.bin|cmtファイル|*.cmt|t88ファイル|*.t88|d8" +
-                "8ファイル|*.d88|n80ファイル|*.n80|対応ファイル|*.bin;*.png;*.jpg;*.bmp;*.cmt;*.d88;*.cmt|すべてのフ" +
+                "8ファイル|*.d88|n80ファイル|*.n80|対応ファイル|*.bin;*.png;*.jpg;*.bmp;*.cmt;*.d88;*.t88;*.n80|すべてのフ" +
                 "ァイル|*.*";
             this.openFilesDialog.Multiselect = true;
             this.openFilesDialog.Title = "開く（複数ファイルを選択可能です）";

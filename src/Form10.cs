@@ -465,6 +465,7 @@ namespace DumpListEditor
                             {
                                 this.Append(bitmap, file_name, path_name);
                             }
+                            bitmap.Dispose();
                         }
                     }
                     else if (path_name.EndsWith(".cmt", StringComparison.OrdinalIgnoreCase) ||
@@ -495,6 +496,7 @@ namespace DumpListEditor
                                     {
                                         this.Append(bitmap, file_name, path_name + " " + file_name);
                                     }
+                                    bitmap.Dispose();
                                     // This lets the window repaint between objects of a long
                                     // extraction. Other UI events can run here as well.
                                     Application.DoEvents();
@@ -659,6 +661,10 @@ namespace DumpListEditor
                     string no = string.Format("_{0}", end / h);
                     this.Append(bmp, file_name + no, path_name + no);
                 }
+            }
+            if (work_bitmap != bitmap)
+            {
+                work_bitmap.Dispose();
             }
         }
     }

@@ -74,9 +74,9 @@ namespace DumpListEditor
             }
             else
             {
-                // Convert.ToInt32 throws on empty or non-numeric text in these boxes.
-                int repeat_num = Convert.ToInt32(RepeatNum.Text);
-                int repeat_wait = Convert.ToInt32(RepeatWait.Text);
+                // Only leading digits count: an empty or non-numeric box gives 0.
+                int repeat_num = Uty.str2ui(RepeatNum.Text);
+                int repeat_wait = Uty.str2ui(RepeatWait.Text);
 
                 RepeatSnapShot(repeat_num, repeat_wait, true);
                 // The null call is sent as a separator after a run of shots.
@@ -137,6 +137,7 @@ namespace DumpListEditor
                             //画像動画機に送る
                             ParentForm1.DisplayMovieMaker(resized, String.Format("screen{0:0000}", GraNum), user_text);
                         }
+                        resized.Dispose();
                     }
                     else
                     {
@@ -150,6 +151,7 @@ namespace DumpListEditor
                     MySleep(ParentForm1, repeat_wait);
                 }
             }
+            bitmap.Dispose();
         }
 
         public void MySleep(Form1 parent_form, int repeat_wait)

@@ -246,7 +246,7 @@ namespace DumpListEditor
 
         private void SetOriginalBitmapFromImage(string path_name)
         {
-            Bitmap bitmap = (Bitmap)Bitmap.FromFile(path_name);
+            Bitmap bitmap = Uty.ReadImageUnlock(path_name);
             if (bitmap == null)
             {
                 return;
@@ -267,6 +267,7 @@ namespace DumpListEditor
                 halves_bitmap = Uty.SplitImage(halves_bitmap[1]);
                 this.SetOriginalBitmapFromCheckedImage(2, halves_bitmap[0], this.FileName);
                 this.SetOriginalBitmapFromCheckedImage(3, halves_bitmap[1], this.FileName);
+                bitmap.Dispose();
 
                 this.OutputSize.SelectedIndex = 3;
             }
@@ -275,6 +276,7 @@ namespace DumpListEditor
                 Bitmap[] halves_bitmap = Uty.SplitImage(bitmap);
                 this.SetOriginalBitmapFromCheckedImage(0, halves_bitmap[0], this.FileName);
                 this.SetOriginalBitmapFromCheckedImage(1, halves_bitmap[1], this.FileName);
+                bitmap.Dispose();
 
                 this.OutputSize.SelectedIndex = 2;
             }
@@ -415,6 +417,11 @@ namespace DumpListEditor
                 + String.Format(" : {0} x {1} -> {2} x {3}",
                     org.Width, org.Height,
                     org.Width - left - right, org.Height - upper - lower);
+            // Nothing would be left of the image: the screen keeps its last picture.
+            if (org.Width - left - right <= 0 || org.Height - upper - lower <= 0)
+            {
+                return;
+            }
 
             // The order matters. The crop runs first, then the scale to 128x128 and
             // black-and-white, then the split view is built from that 128x128 result. MakeFontData
@@ -439,9 +446,8 @@ namespace DumpListEditor
         }
         
         /// <summary>
-        /// Pixels whose source falls outside the original stay black. A total margin at least as
-        /// large as the image size gives a zero or negative size, which the Bitmap constructor
-        /// rejects.
+        /// Pixels whose source falls outside the original stay black. The caller keeps the result
+        /// at least 1 x 1, as the Bitmap constructor needs.
         /// </summary>
         private Bitmap RemoveBorder(Bitmap bitmap_org, int remove_left, int remove_right, int remove_upper, int remove_lower)
         {
@@ -648,8 +654,13 @@ namespace DumpListEditor
         {
             if (Clipboard.ContainsImage())
             {
-                // The clipboard image is cloned so this slot keeps its own bitmap.
-                this.SetOriginalBitmapFromCheckedImage(set, (Bitmap)Clipboard.GetImage().Clone(), "ClipBoard");
+                // The clipboard image is cloned so this slot keeps its own bitmap. Mono's
+                // Clipboard.GetImage gives null: nothing is pasted then.
+                Image clipboard_image = Clipboard.GetImage();
+                if (clipboard_image != null)
+                {
+                    this.SetOriginalBitmapFromCheckedImage(set, (Bitmap)clipboard_image.Clone(), "ClipBoard");
+                }
             }
             else if (Clipboard.ContainsData(DataFormats.MetafilePict))
             {
@@ -1300,6 +1311,7 @@ namespace DumpListEditor
         /// </summary>
         private void Clear(int index)
         {
+            this.OriginalBitmaps[index] = null;
             this.PictureBoxes[index].Image = null;
 
             if (index == 1)

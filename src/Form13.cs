@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace DumpListEditor
 {
@@ -110,8 +111,13 @@ namespace DumpListEditor
                 return;
             }
             // The preview is a resized copy; the unscaled image is what gets saved and sent to
-            // OCR.
+            // OCR. The previous copy is released.
+            Image preview = pictureBox1.Image;
             pictureBox1.Image = Uty.ResizeImageHighInterpolation((Bitmap)TargetImage, pictureBox1.Size);
+            if ( preview != null )
+            {
+                preview.Dispose();
+            }
             // All runs share the same temp files, so each run overwrites the previous image and
             // result.
             string tmp_dir    = Path.Combine(Path.GetTempPath(), "dle") + Path.DirectorySeparatorChar;
@@ -147,14 +153,14 @@ namespace DumpListEditor
             }
             option += string.Format(" --psm {0}", SegmentationMode.SelectedIndex);
 
-            // Whitelist and blacklist text are inserted inside quotes without escaping.
+            // Whitelist and blacklist text are inserted inside quotes, escaped as a quoted argument.
             if (WhiteChars.Text != "")
             {
-                option += string.Format(@" -c tessedit_char_whitelist=""{0}""", WhiteChars.Text);
+                option += string.Format(@" -c tessedit_char_whitelist=""{0}""", EscapeQuoted(WhiteChars.Text));
             }
             if (BlackChars.Text != "")
             {
-                option += string.Format(@" -c tessedit_char_blacklist=""{0}""", BlackChars.Text);
+                option += string.Format(@" -c tessedit_char_blacklist=""{0}""", EscapeQuoted(BlackChars.Text));
             }
             if ( AddOption.Checked && OptionText.Text != "" )
             {
@@ -177,6 +183,15 @@ namespace DumpListEditor
                 // Tesseract writes LF line endings, which are converted to CRLF for the TextBox.
                 OcrResultArea.Text = File.ReadAllText(tmp_res + ".txt").Replace("\n", "\r\n");
             }
+        }
+
+        /// <summary>
+        /// Escapes text for use inside a quoted argument: a quote becomes \" and the backslashes
+        /// before a quote or at the end are doubled, so a\" gives a\\\" and a\ gives a\\.
+        /// </summary>
+        static string EscapeQuoted(string text)
+        {
+            return Regex.Replace(Regex.Replace(text, @"(\\*)""", @"$1$1\"""), @"(\\+)$", "$1$1");
         }
 
         void ReadImageFile()

@@ -192,12 +192,17 @@ namespace DumpListEditor {
                     } else if (path.EndsWith(DirSep) && Directory.Exists(path)) {
                         // === 指定されたパスがディレクトリ時 index.html が無い時は、インデックスを作成し送信する ===
                         reason += $"Index of [{path}]";
-                        string html = CreateIndexPage(path, urlPath);
-                        byte[] buff = Encoding.UTF8.GetBytes(html);
-                        response.ContentType = "text/html";
-                        response.ContentLength64 = buff.Length;
-                        response.OutputStream.Write(buff, 0, buff.Length);
-                        response.OutputStream.Close();
+                        try {
+                            string html = CreateIndexPage(path, urlPath);
+                            byte[] buff = Encoding.UTF8.GetBytes(html);
+                            response.ContentType = "text/html";
+                            response.ContentLength64 = buff.Length;
+                            response.OutputStream.Write(buff, 0, buff.Length);
+                            response.OutputStream.Close();
+                        } catch (Exception ex) {
+                            reason += $" error 403 {ex.Message}";
+                            response.StatusCode = 403; // Forbidden
+                        }
                     } else if (Directory.Exists(path)) {
                         // === 指定されたパスがディレクトリで、末尾にスラッシュが無い時は、ディレクトリへリダイレクトする ===
                         reason += $"error 301 [{path}]";
@@ -317,7 +322,7 @@ namespace DumpListEditor {
             }
             foreach (var item in Directory.GetFileSystemEntries(path)) {
                 string name = Path.GetFileName(item);
-                sb.AppendFormat("<li><a href=\"{0}{2}\">{1}{2}</a></li>\n", Uri.EscapeDataString(name), Uri.EscapeDataString(name), Directory.Exists(item) ? "/" : "");
+                sb.AppendFormat("<li><a href=\"{0}{2}\">{1}{2}</a></li>\n", Uri.EscapeDataString(name), WebUtility.HtmlEncode(name), Directory.Exists(item) ? "/" : "");
             }
             sb.Append("</ul></body></html>\n");
             return sb.ToString();

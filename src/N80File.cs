@@ -49,11 +49,17 @@ namespace DumpListEditor
 				}
 				int RELOCATE_ADDRESS_PC_8801 = 0x8800 ;  // 34816
 				basic_language.RelocatePc8801(RELOCATE_ADDRESS_PC_8801) ;
-				StoreImage(RELOCATE_ADDRESS_PC_8801, basic_language.GetData()) ;
+				if( ! StoreImage(RELOCATE_ADDRESS_PC_8801, basic_language.GetData()))
+				{
+					return false ;
+				}
 			}
 			else
 			{
-				StoreImage(basic_language.FirstAddress, basic_language.GetData()) ;
+				if( ! StoreImage(basic_language.FirstAddress, basic_language.GetData()))
+				{
+					return false ;
+				}
 			}
 			
 			string error_str = null;

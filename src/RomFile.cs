@@ -35,8 +35,7 @@ namespace DumpListEditor
             return true;
         }
         /// <summary>
-        /// Expects at least three channel lists; each bar becomes one BASIC line holding every
-        /// channel's string in quotes.
+        /// Each bar becomes one BASIC line holding every channel's string in quotes.
         /// </summary>
         public static byte[] FromMml(List<string>[] channel_data)
         {
@@ -63,10 +62,10 @@ namespace DumpListEditor
             int max_bar = channel_data.Select(val => val.Count).Max();
             for (int line = 0; line < max_bar; line++)
             {
-                // 14 = 2 link + 2 line number + 1 token + 3 × 2 quotes + 2 commas + 1 end byte,
-                // before the string lengths are added.
-                int size = 14;
-                for (int n = 0; n < 3; n++)
+                // 2 link + 2 line number + 1 token, then per channel 2 quotes and a comma (the end
+                // byte after the last), before the string lengths are added: 14 for 3 channels.
+                int size = 5 + 3 * channel_data.Length;
+                for (int n = 0; n < channel_data.Length; n++)
                 {
                     if (line < channel_data[n].Count)
                     {

@@ -431,6 +431,10 @@ namespace DumpListEditor.Tests {
                     List(form).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
                 Assert.Equal("連続スナップショット", List(form).Items[0].SubItems[8].Text);
                 Assert.Equal("DumpListEditor （画面キャプチャ停止）", main.Text);
+
+                Ui.Get<TextBox>(capture, "RepeatNum").Text = "";
+                Ui.Click(capture, "RepeatSnapShotButton_Click");
+                Assert.Equal("スタート", Ui.Get<Button>(capture, "StartButton").Text);
                 capture.Close();
             }
         }

@@ -75,6 +75,19 @@ namespace DumpListEditor.Tests {
                     Assert.Equal(rom, (byte[])Ui.Call(form, "MakeFontData"));
                 }
             }
+            // a cleared screen stays cleared when a margin changes; margins past the image keep
+            // the pictures; a paste of a picture that Mono does not hand back leaves the program up.
+            using (var form = new Form12(new Form1())) {
+                form.DragDropSub(Path.Combine(folder, "2.png"));
+                var left = Ui.Get<TextBox>(form, "TextSizeLeft");
+                Ui.Click(form, "Clear2_Click");
+                left.Text = "1";
+                Assert.Null(Ui.Get<PictureBox>(form, "pictureBox2").Image);
+                left.Text = "130";
+                Assert.NotNull(Ui.Get<PictureBox>(form, "pictureBox1").Image);
+                Ui.Click(form, "CopyToClipBoard_Click_1");
+                Ui.Click(form, "PasteFromClipboard_Click_2");
+            }
         }
 
         [Fact]
