@@ -139,14 +139,11 @@ namespace DumpListEditor
 
 		private static void ReadFiles( int filter_index, OpenFileDialog open_file_dialog, Action< string[] > drop_action )
 		{
-			{
-				open_file_dialog.FilterIndex = filter_index;
-				if ( open_file_dialog.ShowDialog() != DialogResult.OK ) {
-					return;
-				}
-				drop_action( open_file_dialog.FileNames );
+			open_file_dialog.FilterIndex = filter_index;
+			if ( open_file_dialog.ShowDialog() != DialogResult.OK ) {
 				return;
 			}
+			drop_action( open_file_dialog.FileNames );
 		}
 
 		private void writeImagesToolStripMenuItem_Click( object sender, EventArgs e )
@@ -219,9 +216,8 @@ namespace DumpListEditor
 				head = "LZE";
 			}
 			string error_info = "";
-			Form10.TextVram tv = null;
 			// A null TextVram means no caption is overlaid on a plain write.
-			byte[] bin_data = EmiPlayer.GetBinData( bitmap, lze, ref error_info, tv, true );
+			byte[] bin_data = EmiPlayer.GetBinData( bitmap, lze, ref error_info, null, true );
 			if ( bin_data == null ) {
 				MessageBox.Show( string.Format( "BINファイルに書き込めません（{0}）\r\n\r\n{1}", error_info, file_name ) );
 				return;
@@ -383,7 +379,7 @@ namespace DumpListEditor
 			if ( !AutoStart.Checked ) {
 				// This marker line only tells the script reader not to auto-start; it is not a
 				// command.
-				emi_command += "// not auto start\t//業務連絡用（動画作成機　→　DLE）\r\n";
+				emi_command += MARK_NotAutoStart + "\t//業務連絡用（動画作成機　→　DLE）\r\n";
 			}
 			emi_command += "call(PATCH) // patch for [msec]\r\n"
 				+ "*PATCH\r\n"
@@ -391,7 +387,7 @@ namespace DumpListEditor
 				+ "*\tLD (__TIMER_WAIT_LOOP + 2),HL\r\n"
 				+ "*\tRET\r\n";
 			if ( PreDisplay.Checked ) {
-				emi_command += string.Format( "gra(0)\r\n" );
+				emi_command += "gra(0)\r\n";
 			}
 			emi_command += string.Format( "{0}\r\n", GetWaitCommand( WaitFirst, WaitFirstNum ) );
 			if ( UseBGM.Checked ) {
@@ -416,22 +412,16 @@ namespace DumpListEditor
 				}
 			}
 			if ( RepeatInBgm.Checked && UseBGM.Checked ) {
-				// In string.Format, "}}" produces a single "}" that closes the block.
-				emi_command += string.Format( "}}\r\n\r\n" );
+				// "}" closes the block.
+				emi_command += "}\r\n\r\n";
 			}
 			emi_command += string.Format( "{0}\r\n", GetWaitCommand( WaitLast, WaitLastNum ) );
 			if ( ChainNext.Checked ) {
-				emi_command += string.Format( "\r\n"
-								+ "chain()\r\n"
-								);
+				emi_command += "\r\nchain()\r\n";
 			} else if ( RepeatMode.Checked ) {
-				emi_command += string.Format( "\r\n"
-								+ "loop\r\n"
-								);
+				emi_command += "\r\nloop\r\n";
 			} else {
-				emi_command += string.Format( "\r\n"
-								+ "end\r\n"
-								);
+				emi_command += "\r\nend\r\n";
 			}
 			return new OleObject( "EMI_Player.txt",
 					"",
@@ -503,8 +493,7 @@ namespace DumpListEditor
 
 		private int GetTempoValue()
 		{
-			int tempoValue = 150;
-			tempoValue = ( int )Uty.str2ul( MmlTempoText.Text );
+			int tempoValue = ( int )Uty.str2ul( MmlTempoText.Text );
 			// An empty, zero or negative tempo falls back to 150.
 			if ( tempoValue <= 0 ) {
 				tempoValue = 150;
@@ -528,25 +517,23 @@ namespace DumpListEditor
 
 		private string GetWaitCommand( int i )
 		{
-			string result = "";
 			// An image in several user groups gets the wait of the first checked group, in the
 			// order 1, 2, 3; otherwise the common wait applies.
 			if ( User1Check.Checked && this.User1SelectionNumbers.Contains( i ) ) {
-				result += string.Format( "{0}", GetWaitCommand( WaitUser1, WaitUser1Num, WaitBeat1, WaitTick1, UseBGM.Checked ) );
+				return GetWaitCommand( WaitUser1, WaitUser1Num, WaitBeat1, WaitTick1, UseBGM.Checked );
 			} else if ( User2Check.Checked && this.User2SelectionNumbers.Contains( i ) ) {
-				result += string.Format( "{0}", GetWaitCommand( WaitUser2, WaitUser2Num, WaitBeat2, WaitTick2, UseBGM.Checked ) );
+				return GetWaitCommand( WaitUser2, WaitUser2Num, WaitBeat2, WaitTick2, UseBGM.Checked );
 			} else if ( User3Check.Checked && this.User3SelectionNumbers.Contains( i ) ) {
-				result += string.Format( "{0}", GetWaitCommand( WaitUser3, WaitUser3Num, WaitBeat3, WaitTick3, UseBGM.Checked ) );
+				return GetWaitCommand( WaitUser3, WaitUser3Num, WaitBeat3, WaitTick3, UseBGM.Checked );
 			} else {
-				result += string.Format( "{0}", GetWaitCommand( WaitAll, WaitAllNum, WaitBeatAll, WaitTickAll, UseBGM.Checked ) );
+				return GetWaitCommand( WaitAll, WaitAllNum, WaitBeatAll, WaitTickAll, UseBGM.Checked );
 			}
-			return result;
 		}
 
 		private string GetWaitCommandScroll()
 		{
 			// Scroll steps always use the first user wait settings.
-			return string.Format( "{0}", GetWaitCommand( WaitUser1, WaitUser1Num, WaitBeat1, WaitTick1, UseBGM.Checked ) );
+			return GetWaitCommand( WaitUser1, WaitUser1Num, WaitBeat1, WaitTick1, UseBGM.Checked );
 		}
 
 		private string GetWaitCommand( ComboBox wait_type, TextBox wait_time )
@@ -560,7 +547,7 @@ namespace DumpListEditor
 		{
 			if ( bgm_mode ) {
 				// BGMモードでは小節・拍・ティックからウエイトを求める。0以下の場合はウエイトしない。
-				int tick = ( int )Uty.str2ul( wait_time.Text ) * ( 12 * 16 ) + ( int )Uty.str2ul( beat_time.Text ) * ( 12 * 16 ) / 4 + ( int )Uty.str2ul( tick_time.Text );
+				int tick = ( int )Uty.str2ul( wait_time.Text ) * TICKS_PER_BEAT * 4 + ( int )Uty.str2ul( beat_time.Text ) * TICKS_PER_BEAT + ( int )Uty.str2ul( tick_time.Text );
 				if ( tick <= 0 ) {
 					return "";
 				}
@@ -854,8 +841,7 @@ namespace DumpListEditor
 
 		private void Copy()
 		{
-			ListView list_view = listView1;
-			CopyToBoth( list_view );
+			CopyToBoth( listView1 );
 		}
 
 		private void pasteToolStripMenuItem_Click( object sender, EventArgs e )
@@ -916,8 +902,7 @@ namespace DumpListEditor
 
 		private void Delete()
 		{
-			ListView list_view = listView1;
-			RemoveSelectedItems( list_view );
+			RemoveSelectedItems( listView1 );
 		}
 
 		private void RemoveSelectedItems( ListView list_view )

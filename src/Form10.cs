@@ -305,7 +305,6 @@ namespace DumpListEditor
 
             string selection = "個";
 
-            string total_str;
             // With nothing checked, every item is totalled; once any item is checked, only checked
             // items count and the unit text changes.
             if (list_view.CheckedItems.Count <= 0)
@@ -352,8 +351,7 @@ namespace DumpListEditor
                 selection = "個選択";
             }
 
-            total_str = string.Format("圧縮サイズ：{0} ({1}{2})", size, num, selection);
-            this.LzeTotalSize.Text = total_str;
+            this.LzeTotalSize.Text = string.Format("圧縮サイズ：{0} ({1}{2})", size, num, selection);
         }
 
 
@@ -537,17 +535,16 @@ namespace DumpListEditor
         private void MakeBoundaryBmp()
         {
             this.BoundaryBmp = new Bitmap(160, 100);
-            // Here y runs across the 160 columns and x down the 100 rows, matching SetPixel(y, x).
             // The result is white with a light green horizontal band on rows 48 to 52.
-            for (int y = 0; y < 160; y++)
+            for (int x = 0; x < 160; x++)
             {
-                for (int x = 0; x < 100; x++)
+                for (int y = 0; y < 100; y++)
                 {
-                    this.BoundaryBmp.SetPixel(y, x, Color.White);
+                    this.BoundaryBmp.SetPixel(x, y, Color.White);
                 }
-                for (int x = 48; x < 53; x++)
+                for (int y = 48; y < 53; y++)
                 {
-                    this.BoundaryBmp.SetPixel(y, x, Color.LightGreen);
+                    this.BoundaryBmp.SetPixel(x, y, Color.LightGreen);
                 }
             }
         }
@@ -555,19 +552,19 @@ namespace DumpListEditor
         private void MakeScrollBmp()
         {
             this.ScrollBmp = new Bitmap(160, 100);
-            for (int y = 0; y < 160; y++)
+            for (int x = 0; x < 160; x++)
             {
-                for (int x = 0; x < 100; x++)
+                for (int y = 0; y < 100; y++)
                 {
-                    this.ScrollBmp.SetPixel(y, x, Color.White);
+                    this.ScrollBmp.SetPixel(x, y, Color.White);
                 }
                 // The band is drawn only where column / 20 is odd, that is columns 20 to 39, 60 to
                 // 79, 100 to 119 and 140 to 159, giving a dashed line.
-                if((y/20)%2 != 0)
+                if((x/20)%2 != 0)
                 { 
-                    for (int x = 48; x < 53; x++)
+                    for (int y = 48; y < 53; y++)
                     {
-                        this.ScrollBmp.SetPixel(y, x, Color.Aqua);
+                        this.ScrollBmp.SetPixel(x, y, Color.Aqua);
                     }
                 }
             }
@@ -576,11 +573,11 @@ namespace DumpListEditor
         private void MakeNullBmp()
         {
             NullBmp = new Bitmap(160, 100);
-            for (int y = 0; y < 160; y++)
+            for (int x = 0; x < 160; x++)
             {
-                for (int x = 0; x < 100; x++)
+                for (int y = 0; y < 100; y++)
                 {
-                    NullBmp.SetPixel(y, x, Color.Black);
+                    NullBmp.SetPixel(x, y, Color.Black);
                 }
             }
         }
@@ -613,16 +610,16 @@ namespace DumpListEditor
         {
             // Height is scaled to keep the aspect ratio, using integer division. For example,
             // 320x250 becomes 160x125.
-            System.Drawing.Bitmap img2 = new System.Drawing.Bitmap(160, bitmap.Height*160/bitmap.Width);
-            using(System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(img2))
+            Bitmap resized = new Bitmap(160, bitmap.Height*160/bitmap.Width);
+            using(Graphics g = Graphics.FromImage(resized))
             {
                 // Nearest neighbour keeps hard pixel edges, and the half pixel offset stops the
                 // picture shifting by half a pixel at the edges.
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
                 g.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.Half;
-                g.DrawImage(bitmap, 0, 0, img2.Width, img2.Height);
+                g.DrawImage(bitmap, 0, 0, resized.Width, resized.Height);
             }
-            return img2;
+            return resized;
         }
 
         /// <summary>
