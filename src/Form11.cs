@@ -107,8 +107,8 @@ namespace DumpListEditor
         /// </summary>
         private void RepeatSnapShot(int repeat_num, int repeat_wait, bool send2moviemaker)
         {
-            Size Bounds = new System.Drawing.Size(Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height);
-	        Bitmap bitmap = new Bitmap(Bounds.Width, Bounds.Height);
+            Size screen_size = Screen.PrimaryScreen.Bounds.Size;
+	        Bitmap bitmap = new Bitmap(screen_size.Width, screen_size.Height);
             String user_text = "連続スナップショット";
             if(repeat_num == 1)
             {
@@ -127,12 +127,12 @@ namespace DumpListEditor
 					}
                     // Shows progress counted from 1, for example "3/5".
                     RepeatStatus.Text = String.Format("{0}/{1}", (GraNum+1), repeat_num);
-		            g.CopyFromScreen(new System.Drawing.Point(0, 0), new System.Drawing.Point(0, 0), Bounds);
+		            g.CopyFromScreen(new System.Drawing.Point(0, 0), new System.Drawing.Point(0, 0), screen_size);
 
                     if (send2moviemaker == true)
                     {
                         Bitmap resized = ParentForm1.ResizeBitmap(bitmap);
-                        if (bitmap != null)
+                        if (resized != null)
                         {
                             //画像動画機に送る
                             ParentForm1.DisplayMovieMaker(resized, String.Format("screen{0:0000}", GraNum), user_text);
