@@ -255,27 +255,26 @@ namespace DumpListEditor
             this.FileName = Uty.RemovePath(path_name);
             this.FontPathName = "";
 
-            // A 4:1 image is split into four equal sheets by halving twice: left half, then halves
-            // of the right half. A 2:1 image is split into two sheets. Anything else goes into set
-            // 0 alone.
+            // A 4:1 image is split into four equal sheets by cutting a square off the left three
+            // times. A 2:1 image is split into two sheets. Anything else goes into set 0 alone.
             if (bitmap.Width == (4 * bitmap.Height))
             {
-                Bitmap[] halves_bitmap = Uty.SplitImage(bitmap);
-                this.SetOriginalBitmapFromCheckedImage(0, halves_bitmap[0], this.FileName);
-                halves_bitmap = Uty.SplitImage(halves_bitmap[1]);
-                this.SetOriginalBitmapFromCheckedImage(1, halves_bitmap[0], this.FileName);
-                halves_bitmap = Uty.SplitImage(halves_bitmap[1]);
-                this.SetOriginalBitmapFromCheckedImage(2, halves_bitmap[0], this.FileName);
-                this.SetOriginalBitmapFromCheckedImage(3, halves_bitmap[1], this.FileName);
+                Bitmap[] split_bitmaps = Uty.SplitImage(bitmap);
+                this.SetOriginalBitmapFromCheckedImage(0, split_bitmaps[0], this.FileName);
+                split_bitmaps = Uty.SplitImage(split_bitmaps[1]);
+                this.SetOriginalBitmapFromCheckedImage(1, split_bitmaps[0], this.FileName);
+                split_bitmaps = Uty.SplitImage(split_bitmaps[1]);
+                this.SetOriginalBitmapFromCheckedImage(2, split_bitmaps[0], this.FileName);
+                this.SetOriginalBitmapFromCheckedImage(3, split_bitmaps[1], this.FileName);
                 bitmap.Dispose();
 
                 this.OutputSize.SelectedIndex = 3;
             }
             else if (bitmap.Width == (2 * bitmap.Height))
             {
-                Bitmap[] halves_bitmap = Uty.SplitImage(bitmap);
-                this.SetOriginalBitmapFromCheckedImage(0, halves_bitmap[0], this.FileName);
-                this.SetOriginalBitmapFromCheckedImage(1, halves_bitmap[1], this.FileName);
+                Bitmap[] split_bitmaps = Uty.SplitImage(bitmap);
+                this.SetOriginalBitmapFromCheckedImage(0, split_bitmaps[0], this.FileName);
+                this.SetOriginalBitmapFromCheckedImage(1, split_bitmaps[1], this.FileName);
                 bitmap.Dispose();
 
                 this.OutputSize.SelectedIndex = 2;
@@ -1136,38 +1135,38 @@ namespace DumpListEditor
             for (int i = 0; i < text.Length; i++)
             {
                 char c = text[i];
-                string text2 = c.ToString();
+                string char_text = c.ToString();
                 if ("\r\n".Contains(c))
                 {
                     continue;
                 }
 
                 // 文字サイズを計算する
-                Bitmap bitmap2 = new Bitmap(
+                Bitmap char_bitmap = new Bitmap(
                     this.pictureBox_OneChar.Width,
                     this.pictureBox_OneChar.Height);
-                Graphics graphics2 = Graphics.FromImage(bitmap2);
+                Graphics measure_graphics = Graphics.FromImage(char_bitmap);
 
-                graphics2.FillRectangle(
+                measure_graphics.FillRectangle(
                     Brushes.Black,
-                    new Rectangle(new Point(0, 0), bitmap2.Size)
+                    new Rectangle(new Point(0, 0), char_bitmap.Size)
                     );
                 // The measured size becomes the bitmap for the glyph, which is then scaled into
                 // the 16x16 cell. Wider glyphs are squeezed to fit.
-                Size szie = TextRenderer.MeasureText(graphics2, text2, font,
+                Size text_size = TextRenderer.MeasureText(measure_graphics, char_text, font,
                                             new Size(1000, 1000),
                                             TextFormatFlags.Default);
-                graphics2.Dispose();
+                measure_graphics.Dispose();
 
-                bitmap2 = new Bitmap(
-                    szie.Width,
-                    szie.Height);
-                Graphics graphics3 = Graphics.FromImage(bitmap2);
-                graphics3.DrawString(text2, font, Brushes.White, 0, 0);
-                graphics3.Dispose();
+                char_bitmap = new Bitmap(
+                    text_size.Width,
+                    text_size.Height);
+                Graphics char_graphics = Graphics.FromImage(char_bitmap);
+                char_graphics.DrawString(char_text, font, Brushes.White, 0, 0);
+                char_graphics.Dispose();
 
-                this.pictureBox_OneChar.Image = bitmap2;
-                graphics.DrawImage(bitmap2, x * 16, y * 16, 16, 16);
+                this.pictureBox_OneChar.Image = char_bitmap;
+                graphics.DrawImage(char_bitmap, x * 16, y * 16, 16, 16);
 
                 // With vertical order, y advances first. After 16 rows the next column starts.
                 if (this.Direction1.Checked)
