@@ -25,7 +25,7 @@ namespace DumpListEditor
 
         private void OCRClipBoard_Click(object sender, EventArgs e)
         {
-            ReadClipBoad();
+            ReadClipBoard();
         }
         private void ReadFile_Click(object sender, EventArgs e)
         {
@@ -78,7 +78,7 @@ namespace DumpListEditor
         {
             Ocr();
         }
-        void ReadClipBoad()
+        void ReadClipBoard()
         {
             if ( ! Clipboard.ContainsImage() )
             {
@@ -132,14 +132,11 @@ namespace DumpListEditor
             // PNG, despite the .png name.
             TargetImage.Save(tmp_img);
 
-            string prog;
-            string option;
-
             // Backslashes are doubled before the path is quoted.
-            prog   = string.Format(@"""{0}""", OCRProgram.Text.Replace(@"\", @"\\"));
+            string prog   = string.Format(@"""{0}""", OCRProgram.Text.Replace(@"\", @"\\"));
             // Tesseract takes the output base name and appends .txt itself, which is the file read
             // back below.
-            option = string.Format(@"""{0}"" ""{1}""", tmp_img, tmp_res);
+            string option = string.Format(@"""{0}"" ""{1}""", tmp_img, tmp_res);
 
             // Index 0 adds no -l flag and leaves Tesseract's default language.
             switch ( Language.SelectedIndex )
@@ -177,7 +174,7 @@ namespace DumpListEditor
             // Success means an exit code of 0 from T88Tool.Run. Only then is the result file read.
             bool succeeded = T88Tool.Run(prog, option, ref conout, err) == 0;
 
-            OcrConoutArea.Text += conout + "";
+            OcrConoutArea.Text += conout;
             if ( succeeded )
             {
                 // Tesseract writes LF line endings, which are converted to CRLF for the TextBox.
