@@ -118,14 +118,14 @@ namespace DumpListEditor {
                     while (true) {
                         var result = listener.BeginGetContext(ListenerCallback, listener);
                         Application.DoEvents(); Thread.Sleep(10); Application.DoEvents(); //一応DoEvents
-                        LogAreaWriteLineDebug(string.Format("listener start"));
+                        LogAreaWriteLineDebug("listener start");
                         while (true) {
                             Application.DoEvents(); Thread.Sleep(10); Application.DoEvents(); //一応DoEvents
                             if (!IsServe) {
                                 listener.Stop();
                                 LogAreaWriteLine("Stop");
                                 listener.Close();
-                                LogAreaWriteLineDebug(string.Format("listener close"));
+                                LogAreaWriteLineDebug("listener close");
                                 IsServeIndicater.BackColor = SystemColors.ControlDark;
                                 IsServeIndicater.Text = "停止中";
                                 return;
@@ -223,15 +223,13 @@ namespace DumpListEditor {
                             reason += $"Send {path} ({buff.Length} bytes)";
                         } catch (Exception ex) {
                             MessageBox.Show(ex.Message);
-                            reason += $"error 403";
+                            reason += "error 403";
                             response.StatusCode = 403; // Forbidden
                         }
                     }
                     if (reason != "") {
                         LogAreaWriteLine($" -> {reason}");
                     }
-
-                    reason = "";
                 }
             } catch (Exception ex) {
                 if (DebugMode) {
@@ -467,9 +465,9 @@ namespace DumpListEditor {
                 if (DebugMode) {
                     SerialLogArea.AppendText(".");
                 }
-                string b = serialPort1.BytesToRead > 0 ? serialPort1.ReadExisting() : ""; // Mono の ReadExisting は受信が無いと待ち続ける
-                if (b != null && b != "") {
-                    SerialLogAppend(b);
+                string received = serialPort1.BytesToRead > 0 ? serialPort1.ReadExisting() : ""; // Mono の ReadExisting は受信が無いと待ち続ける
+                if (received != null && received != "") {
+                    SerialLogAppend(received);
                 }
             }
         }
@@ -558,8 +556,7 @@ namespace DumpListEditor {
         }
 
         private void MakeSerialList() {
-            string[] ports;
-            ports = SerialPort.GetPortNames();
+            string[] ports = SerialPort.GetPortNames();
             SerialPortComboBox.Items.Clear();
             if (ports.Length > 0) {
                 foreach (string port in ports) {
